@@ -1,0 +1,16 @@
+namespace ggj2014.finland.northkarelia.fennevan.unhuman
+{
+	public static class Singleton<T> where T: class, new()
+	{
+		private static T instance;
+
+		public static T Instance
+		{
+			get
+			{
+				if (instance == null) instance = new T();
+				return instance;
+			}
+		}
+	}
+}
