@@ -49,12 +49,8 @@ namespace ggj2014.finland.northkarelia.fennevan.unhuman
 					
 				} else if (s.Trim().StartsWith("<t>")) 
 				{
-					// Substring(3) strips "<t>" without trimming, so leading whitespace before the
-					// tag makes the lookup miss.
-					XmlNode word = FindWord(known_words, s.Substring(3));
-					if (word == null) Debug.Log("Word '"+s.Substring(3)+"' doesn't have a translation in the AlienishDictionary");
-					// A missing word is only logged, then dereferenced here, so every tagged
-					// meaning needs a dictionary entry.
+					XmlNode word = FindWord(known_words, s.Trim().Substring(3));
+					if (word == null) { Debug.Log("Word '"+s.Trim().Substring(3)+"' doesn't have a translation in the AlienishDictionary"); continue; }
 					translation += word.InnerText+" ";
 					// A word reveals its meaning when difficulty is at most the player's level,
 					// e.g. difficulty 2 shows at level 2 or above.

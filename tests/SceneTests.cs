@@ -15,6 +15,8 @@ namespace ggj2014.finland.northkarelia.fennevan.unhuman
 
 		[Theory]
 		[InlineData("<t>hello</t><t>friend</t>!", "zorg blip !", "hello ? !")]
+		[InlineData("<t>hello</t> <t>friend</t>", "zorg blip", "hello ?")]
+		[InlineData("<t>robot</t><t>hello</t>", "zorg", "hello")]
 		public void TranslatesTaggedWordsUpToTheLevel(string line, string alienish, string meanings)
 		{
 			Singleton<Manager>.Instance.alienishLevel = 1;
