@@ -47,10 +47,12 @@ namespace ggj2014.finland.northkarelia.fennevan.unhuman
 					translation += " ";
 					correct += " ";
 					
-				} else if (s.Trim().StartsWith("<t>")) 
+				} else if (s.Contains("<t>")) 
 				{
-					XmlNode word = FindWord(known_words, s.Trim().Substring(3));
-					if (word == null) { Debug.Log("Word '"+s.Trim().Substring(3)+"' doesn't have a translation in the AlienishDictionary"); continue; }
+					translation += s.Remove(s.IndexOf("<t>")).TrimStart();
+					correct += s.Remove(s.IndexOf("<t>")).TrimStart();
+					XmlNode word = FindWord(known_words, s.Substring(s.IndexOf("<t>")).Trim().Substring(3));
+					if (word == null) { Debug.Log("Word '"+s.Substring(s.IndexOf("<t>")).Trim().Substring(3)+"' doesn't have a translation in the AlienishDictionary"); continue; }
 					translation += word.InnerText+" ";
 					// A word reveals its meaning when difficulty is at most the player's level,
 					// e.g. difficulty 2 shows at level 2 or above.

@@ -17,6 +17,7 @@ namespace ggj2014.finland.northkarelia.fennevan.unhuman
 		[InlineData("<t>hello</t><t>friend</t>!", "zorg blip !", "hello ? !")]
 		[InlineData("<t>hello</t> <t>friend</t>", "zorg blip", "hello ?")]
 		[InlineData("<t>robot</t><t>hello</t>", "zorg", "hello")]
+		[InlineData("Say <t>hello</t>", "Say zorg", "Say hello")]
 		public void TranslatesTaggedWordsUpToTheLevel(string line, string alienish, string meanings)
 		{
 			Singleton<Manager>.Instance.alienishLevel = 1;
