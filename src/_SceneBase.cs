@@ -49,10 +49,12 @@ namespace ggj2014.finland.northkarelia.fennevan.unhuman
 					
 				} else if (s.Contains("<t>")) 
 				{
-					translation += s.Remove(s.IndexOf("<t>")).TrimStart();
-					correct += s.Remove(s.IndexOf("<t>")).TrimStart();
-					XmlNode word = FindWord(known_words, s.Substring(s.IndexOf("<t>")).Trim().Substring(3));
-					if (word == null) { Debug.Log("Word '"+s.Substring(s.IndexOf("<t>")).Trim().Substring(3)+"' doesn't have a translation in the AlienishDictionary"); continue; }
+					string plain = s.Remove(s.IndexOf("<t>")).TrimStart();
+					string meaning = s.Substring(s.IndexOf("<t>")).Trim().Substring(3);
+					translation += plain;
+					correct += plain;
+					XmlNode word = FindWord(known_words, meaning);
+					if (word == null) { Debug.Log("Word '"+meaning+"' doesn't have a translation in the AlienishDictionary"); continue; }
 					translation += word.InnerText+" ";
 					// A word reveals its meaning when difficulty is at most the player's level,
 					// e.g. difficulty 2 shows at level 2 or above.
